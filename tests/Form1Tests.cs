@@ -48,6 +48,7 @@ namespace arduino.Tests
                 Assert.NotNull(ui.Get<NotifyIcon>("notifyIcon1").Icon);
                 Assert.NotNull(ui.Get<Button>("btnProgLoad").Image);
                 Assert.Equal(0, ui.Get<ComboBox>("cbPorts").SelectedIndex);
+                Assert.Equal("9600", ui.Get<ComboBox>("cbPortSpeed").SelectedItem);
             }
         }
 
