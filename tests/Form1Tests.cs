@@ -89,7 +89,8 @@ namespace arduino.Tests
         {
             using (Ui ui = new Ui())
             {
-                Replay(ui, LogLines(ui).Take(13).Concat(new[] { Date + "1:c:13.10", Date + "2:c:13.20" }).ToArray());
+                string[] header = ui.Get<string[]>("aHeader").Concat(new[] { "##" }).ToArray();
+                Replay(ui, header.Concat(new[] { Date + "1:c:13.10", Date + "2:c:13.20" }).ToArray());
                 Assert.Equal(Date.Replace("|", ":") + "2: проверка в силовой стадии: 13.20", ui.Log().Last());
                 Assert.Single(ui.Log(), l => l.Contains("проверка"));
             }
