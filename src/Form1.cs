@@ -1109,6 +1109,7 @@ namespace arduino
                     {
                         tbProgram.Text += file.ReadLine() + "\r\n";
                     }
+                    file.Close();
                 }catch (System.Exception Err) { MessageBox.Show("Ошибка чтения файла: " + Err.Message); }
             }
         }

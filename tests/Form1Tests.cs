@@ -28,13 +28,12 @@ namespace arduino.Tests
             }).ToArray();
         }
 
-        // What btnFiles_Click does once its dialog has given the file name.
+        // Replays the lines through btnFiles_Click, its dialog answered with a log file holding them.
         private static void Replay(Ui ui, string[] lines)
         {
             string file = Path.Combine(ui.Folder, "log.ис1");
             File.WriteAllLines(file, lines);
-            ui.Call("resetGraphs");
-            foreach (string line in File.ReadLines(file)) ui.Call("showData", line);
+            Assert.Equal(1, Ui.AnsweringFileDialogs(file, () => ui.Call("btnFiles_Click", null, null)));
         }
 
         [Fact]
@@ -138,13 +137,14 @@ namespace arduino.Tests
             using (Ui ui = new Ui())
             {
                 string file = Path.Combine(ui.Folder, "prog.исп");
+                File.WriteAllLines(file, new[] { "10:W5", "20:G10" });
+                Assert.Equal(1, Ui.AnsweringFileDialogs(file, () => ui.Call("btnProgLoad_Click", null, null)));
                 TextBox program = ui.Get<TextBox>("tbProgram");
-                ui.Call("doProgSave", file);
-                Assert.Equal(program.Lines, File.ReadAllLines(file));
-                Assert.False(ui.Get<bool>("progChanged"));
-                program.Text = "10:W5\r\n20:G10";
+                Assert.Equal("10:W5\r\n20:G10\r\n", program.Text);
+                program.Text += "30:W6";
                 ui.Call("doProgSave", "");
-                Assert.Equal(new[] { "10:W5", "20:G10" }, File.ReadAllLines(file));
+                Assert.Equal(new[] { "10:W5", "20:G10", "30:W6" }, File.ReadAllLines(file));
+                Assert.False(ui.Get<bool>("progChanged"));
             }
         }
 

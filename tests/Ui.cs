@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -96,6 +97,37 @@ namespace arduino.Tests
                 action();
             }
             return closed;
+        }
+
+        /// <summary>
+        /// Runs the action, answering each file dialog it opens with the path and its "Open" button;
+        /// returns how many it answered.
+        /// </summary>
+        public static int AnsweringFileDialogs(string path, Action action)
+        {
+            var answered = new HashSet<Form>();
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.GetType().Name == "DialogForm" && f.Visible && answered.Add(f))
+                        {
+                            List<Control> controls = Controls(f);
+                            // Of the two combo boxes, the file name's is above the file type's.
+                            controls.Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.PointToScreen(Point.Empty).Y).First().Text = path;
+                            ((Button)controls.First(c => c is Button && c.Text == "Open")).PerformClick();
+                        }
+                };
+                timer.Start();
+                action();
+            }
+            return answered.Count;
+        }
+
+        private static List<Control> Controls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c))).ToList();
         }
 
         public void Dispose()
