@@ -1,6 +1,7 @@
 // Stand-in for the .NET Framework chart control (System.Windows.Forms.DataVisualization.Charting),
 // which Mono lacks: only the members this program calls. Properties hold their values; drawing is
-// plain lines, strip bands and legend texts.
+// plain: lines or curves, point marks and labels, strip bands and legend texts. Axis labels, zoom,
+// cursors and tooltips stay the real control's.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -99,7 +100,24 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 PointF[] points = new PointF[s.Points.Count];
                 for (int i = 0; i < points.Length; i++)
                     points[i] = new PointF(plot.Left + i * step, plot.Bottom - (float)((s.Points[i].YValues[0] - min) / span * plot.Height));
-                using (Pen pen = new Pen(s.Color, s.BorderWidth)) g.DrawLines(pen, points);
+                using (Pen pen = new Pen(s.Color, s.BorderWidth))
+                    if (s.ChartType == SeriesChartType.Spline) g.DrawCurve(pen, points);
+                    else g.DrawLines(pen, points);
+                using (Brush mark = new SolidBrush(s.Color))
+                using (Brush text = new SolidBrush(s.LabelForeColor.IsEmpty ? Color.Black : s.LabelForeColor))
+                    for (int i = 0; i < points.Length; i++)
+                    {
+                        DataPoint p = s.Points[i];
+                        float r = p.MarkerSize / 2f, px = points[i].X, py = points[i].Y;
+                        if (p.MarkerSize > 0 && p.MarkerStyle == MarkerStyle.Circle) g.FillEllipse(mark, px - r, py - r, 2 * r, 2 * r);
+                        else if (p.MarkerSize > 0)
+                            g.FillPolygon(mark, new[] { new PointF(px, py - r), new PointF(px + r, py), new PointF(px, py + r), new PointF(px - r, py) });
+                        if (p.Label == null) continue;
+                        // Beside the point, on its left where the right side has no room.
+                        SizeF size = g.MeasureString(p.Label, s.Font ?? Font);
+                        float lx = px + r + 2 + size.Width > plot.Right ? px - r - 2 - size.Width : px + r + 2;
+                        g.DrawString(p.Label, s.Font ?? Font, text, lx, Math.Max(plot.Top, Math.Min(py - size.Height / 2, plot.Bottom - size.Height)));
+                    }
             }
             g.ResetClip();
         }
@@ -160,6 +178,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             this.area = area;
             this.yAxisType = yAxisType;
+            StripLines.Area = area;
         }
 
         public bool IsMarginVisible { get; set; }
@@ -167,13 +186,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Grid MajorGrid { get; } = new Grid();
         public AxisScaleView ScaleView { get; } = new AxisScaleView();
         public AxisScrollBar ScrollBar { get; } = new AxisScrollBar();
-        public List<StripLine> StripLines { get; } = new List<StripLine>();
+        public StripLinesCollection StripLines { get; } = new StripLinesCollection();
 
         /// <summary>The value set, or while unset (NaN) the lowest of the points on this axis.</summary>
         public double Minimum
         {
             get { return double.IsNaN(minimum) ? Range(true) : minimum; }
-            set { minimum = value; }
+            set { minimum = value; area.Chart?.Invalidate(); }
         }
 
         /// <summary>The value set, or while unset (NaN) the highest of the points on this axis.</summary>
@@ -199,6 +218,17 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     }
                 }
             return double.IsNaN(result) ? (lowest ? 0 : 100) : result;
+        }
+    }
+
+    public class StripLinesCollection : Collection<StripLine>
+    {
+        internal ChartArea Area;
+
+        protected override void InsertItem(int index, StripLine item)
+        {
+            item.Area = Area;
+            base.InsertItem(index, item);
         }
     }
 
@@ -264,9 +294,23 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class Series
     {
-        public int BorderWidth { get; set; } = 1;
+        private int borderWidth = 1;
+        private SeriesChartType chartType;
+
+        public int BorderWidth
+        {
+            get { return borderWidth; }
+            set { borderWidth = value; Points.Chart?.Invalidate(); }
+        }
+
         public string ChartArea { get; set; }
-        public SeriesChartType ChartType { get; set; }
+
+        public SeriesChartType ChartType
+        {
+            get { return chartType; }
+            set { chartType = value; Points.Chart?.Invalidate(); }
+        }
+
         public Color Color { get; set; }
         public bool Enabled { get; set; } = true;
         public Font Font { get; set; }
@@ -300,6 +344,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         protected override void InsertItem(int index, DataPoint item)
         {
+            item.Points = this;
             base.InsertItem(index, item);
             Chart?.Invalidate();
         }
@@ -313,18 +358,42 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPoint
     {
+        internal DataPointCollection Points;
+        private string label;
+        private int markerSize;
+
         public object XValue { get; set; }
         public double[] YValues { get; set; }
-        public string Label { get; set; }
-        public int MarkerSize { get; set; }
+
+        public string Label
+        {
+            get { return label; }
+            set { label = value; Points?.Chart?.Invalidate(); }
+        }
+
+        public int MarkerSize
+        {
+            get { return markerSize; }
+            set { markerSize = value; Points?.Chart?.Invalidate(); }
+        }
+
         public MarkerStyle MarkerStyle { get; set; }
     }
 
     public class StripLine
     {
+        internal ChartArea Area;
+        private Color foreColor;
+
         public Color BackColor { get; set; }
         public Font Font { get; set; }
-        public Color ForeColor { get; set; }
+
+        public Color ForeColor
+        {
+            get { return foreColor; }
+            set { foreColor = value; Area?.Chart?.Invalidate(); }
+        }
+
         public double IntervalOffset { get; set; }
         public DateTimeIntervalType IntervalOffsetType { get; set; }
         public double StripWidth { get; set; }
