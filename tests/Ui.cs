@@ -81,22 +81,7 @@ namespace arduino.Tests
         /// <summary>Runs the action, closing each message box it opens; returns how many it closed.</summary>
         public static int ClosingMessageBoxes(Action action)
         {
-            int closed = 0;
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            f.Close();
-                            closed++;
-                        }
-                };
-                timer.Start();
-                action();
-            }
-            return closed;
+            return Answering("MessageBoxForm", f => f.Close(), action);
         }
 
         /// <summary>
@@ -105,19 +90,25 @@ namespace arduino.Tests
         /// </summary>
         public static int AnsweringFileDialogs(string path, Action action)
         {
+            return Answering("DialogForm", f =>
+            {
+                List<Control> controls = Controls(f);
+                // Of the two combo boxes, the file name's is above the file type's.
+                controls.Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.PointToScreen(Point.Empty).Y).First().Text = path;
+                ((Button)controls.First(c => c is Button && c.Text == "Open")).PerformClick();
+            }, action);
+        }
+
+        // Runs the action, answering once each form of that type name that shows meanwhile.
+        private static int Answering(string formType, Action<Form> answer, Action action)
+        {
             var answered = new HashSet<Form>();
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        if (f.GetType().Name == "DialogForm" && f.Visible && answered.Add(f))
-                        {
-                            List<Control> controls = Controls(f);
-                            // Of the two combo boxes, the file name's is above the file type's.
-                            controls.Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.PointToScreen(Point.Empty).Y).First().Text = path;
-                            ((Button)controls.First(c => c is Button && c.Text == "Open")).PerformClick();
-                        }
+                        if (f.GetType().Name == formType && f.Visible && answered.Add(f)) answer(f);
                 };
                 timer.Start();
                 action();
