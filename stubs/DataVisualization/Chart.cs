@@ -114,9 +114,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
                             g.FillPolygon(mark, new[] { new PointF(px, py - r), new PointF(px + r, py), new PointF(px, py + r), new PointF(px - r, py) });
                         if (p.Label == null) continue;
                         // Beside the point, on its left where the right side has no room.
-                        SizeF size = g.MeasureString(p.Label, s.Font ?? Font);
+                        Font font = s.Font ?? Font;
+                        SizeF size = g.MeasureString(p.Label, font);
                         float lx = px + r + 2 + size.Width > plot.Right ? px - r - 2 - size.Width : px + r + 2;
-                        g.DrawString(p.Label, s.Font ?? Font, text, lx, Math.Max(plot.Top, Math.Min(py - size.Height / 2, plot.Bottom - size.Height)));
+                        g.DrawString(p.Label, font, text, lx, Math.Max(plot.Top, Math.Min(py - size.Height / 2, plot.Bottom - size.Height)));
                     }
             }
             g.ResetClip();
@@ -178,7 +179,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             this.area = area;
             this.yAxisType = yAxisType;
-            StripLines.Area = area;
+            StripLines = new StripLinesCollection(area);
         }
 
         public bool IsMarginVisible { get; set; }
@@ -186,7 +187,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Grid MajorGrid { get; } = new Grid();
         public AxisScaleView ScaleView { get; } = new AxisScaleView();
         public AxisScrollBar ScrollBar { get; } = new AxisScrollBar();
-        public StripLinesCollection StripLines { get; } = new StripLinesCollection();
+        public StripLinesCollection StripLines { get; }
 
         /// <summary>The value set, or while unset (NaN) the lowest of the points on this axis.</summary>
         public double Minimum
@@ -223,11 +224,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class StripLinesCollection : Collection<StripLine>
     {
-        internal ChartArea Area;
+        private readonly ChartArea area;
+        internal StripLinesCollection(ChartArea area) { this.area = area; }
 
         protected override void InsertItem(int index, StripLine item)
         {
-            item.Area = Area;
+            item.Area = area;
             base.InsertItem(index, item);
         }
     }
