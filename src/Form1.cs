@@ -497,19 +497,22 @@ namespace arduino
                 // keep writing to it.
                 writingFileName = openFileDialog1.FileName;
                 System.IO.StreamReader file = new System.IO.StreamReader(writingFileName);
-                while (!file.EndOfStream)
+                try
                 {
-                    showData(file.ReadLine());
-                    // DoEvents keeps the window drawing during a long replay, since every line is
-                    // handled on the UI thread.
-                    Application.DoEvents();
+                    while (!file.EndOfStream)
+                    {
+                        showData(file.ReadLine());
+                        // DoEvents keeps the window drawing during a long replay, since every line
+                        // is handled on the UI thread.
+                        Application.DoEvents();
+                    }
+                    if (WindowState == FormWindowState.Minimized){
+                        Show();
+                        WindowState = FormWindowState.Normal;
+                        notifyIcon1.Visible = false;
+                    }
                 }
-                if (WindowState == FormWindowState.Minimized){
-                    Show();
-                    WindowState = FormWindowState.Normal;
-                    notifyIcon1.Visible = false;
-                }
-                file.Close();
+                finally { file.Close(); }
             }
         }
 
