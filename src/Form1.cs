@@ -368,10 +368,10 @@ namespace arduino
                         for (int i = 0; i < chart1.Series.Count; i++)
                         {
                             if (chart1.Series[i].Enabled) { 
-                                if (GraphsPos[i] > 0)
+                                if (GraphsPos[i] > 0 && GraphsPos[i] < split.Length)
                                 {
-                                    // Only enabled series with a mapped field are read; a value
-                                    // that fails to parse throws out of showData.
+                                    // Only enabled series whose field is in the line are read; a
+                                    // value that fails to parse throws out of showData.
                                     double value = Convert.ToDouble(split[GraphsPos[i]].Replace('.', ','));
                                     // For example "Напряжение, 15" becomes "Напряжение,12.6" when
                                     // 12.6 arrives.
