@@ -538,15 +538,13 @@ namespace arduino
             {
                 chart1.Series[i].Points.Clear();
                 chart1.Series[i].Enabled = false;
-                // The loop runs over the series count, so only the first entries of TextsPos and
-                // GraphsPos are cleared here.
-                if (i < chart1.Series.Count - 1)
-                    TextsPos[i] = GraphsPos[i] = -1;
+                GraphsPos[i] = -1;
             }
             chart1.ChartAreas[0].AxisX.StripLines.Clear();
             for (int i = 0; i < TextBoxes.Length; i++)
             {
                 TextBoxes[i].Text = "";
+                TextsPos[i] = -1;
                 TextMin[i] = 99999999;
                 TextMax[i] = TextAcc[i] = TextCnt[i] = 0;
                 Labels[i].Text = "";
