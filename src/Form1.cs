@@ -881,7 +881,7 @@ namespace arduino
 
         // -2 - пустая строка
         // -1 - ошибка в строке
-        // если больше нуля - ID успешно отсинтаксированной строки
+        // если не меньше нуля - ID успешно отсинтаксированной строки
         // синтаксис линии состоит из ключа, заканчивающегося значком ":" и текста инструкций
         // текст инструкций делится по символу ";" на части. Первый символ части - мнемоника, далее - значения.
         // числа с плавающей точкой должны быть написаны через точку
@@ -1046,9 +1046,9 @@ namespace arduino
             for (int i = 0; i < tbProgram.Lines.Length; i++)
             {
                 key = checkProgLine(i);
-                // Only keys above 0 are accepted; -2 (empty) is skipped and anything else stops
+                // Keys of 0 and above are accepted; -2 (empty) is skipped and anything else stops
                 // the check, after checkProgLine has already shown its message.
-                if (key > 0){
+                if (key >= 0){
                         if (keys.IndexOf(":"+key.ToString()+":") >= 0){
                         MessageBox.Show("Номер строки «" + key.ToString() + "» встречается более одного раза");
                         return;
