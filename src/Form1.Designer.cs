@@ -447,7 +447,7 @@ namespace arduino
             this.btnSendMessage.TabIndex = 4;
             this.btnSendMessage.Text = "напоминание";
             this.btnSendMessage.UseVisualStyleBackColor = true;
-            this.btnSendMessage.Click += new System.EventHandler(this.button3_Click);
+            this.btnSendMessage.Click += new System.EventHandler(this.btnSendMessage_Click);
             // 
             // btnSendCommand
             // 

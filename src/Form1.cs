@@ -741,7 +741,7 @@ namespace arduino
             sendCommand();
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btnSendMessage_Click(object sender, EventArgs e)
         {
             sendMessage();
         }
