@@ -826,7 +826,7 @@ namespace arduino
         /// </summary>
         private void uploadProgram()
         { // очищает память и загружает программу
-            int Rot = serialPort1.ReadTimeout;
+            int oldReadTimeout = serialPort1.ReadTimeout;
             if (!serialPort1.IsOpen) return;
             try
             {
@@ -872,7 +872,7 @@ namespace arduino
                 }
             }
             finally{ 
-                serialPort1.ReadTimeout = Rot; 
+                serialPort1.ReadTimeout = oldReadTimeout; 
                 disablePort = false; 
                 serialPort1.DataReceived += serialPort1_DataReceived; 
             }
