@@ -1095,15 +1095,15 @@ namespace arduino
 
         private void btnProgLoad_Click(object sender, EventArgs e)
         {
-            OpenFileDialog sfd = new OpenFileDialog();
-            sfd.Filter = "Программа для «Зарядки ИС-1» (*.исп)|*.исп";
-            sfd.FilterIndex = 0;
-            sfd.RestoreDirectory = true;
-            if (sfd.ShowDialog() == DialogResult.OK)
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.Filter = "Программа для «Зарядки ИС-1» (*.исп)|*.исп";
+            ofd.FilterIndex = 0;
+            ofd.RestoreDirectory = true;
+            if (ofd.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
-                    progFileName = sfd.FileName;
+                    progFileName = ofd.FileName;
                     tbProgram.Text = "";
                     System.IO.StreamReader file = new System.IO.StreamReader(progFileName);
                     while (!file.EndOfStream)
